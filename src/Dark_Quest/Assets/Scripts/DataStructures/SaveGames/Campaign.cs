@@ -118,7 +118,7 @@ namespace SaveData
 			set;
 		}
 
-		[ProtoMember(12)]
+		[ProtoMember(12, IsRequired = true)]
 		public int CampaingDuration {
 			get;
 			set;
@@ -201,7 +201,7 @@ namespace SaveData
 			set;
 		}
 		
-		[ProtoMember(26)]
+		[ProtoMember(26, IsRequired = true)]
 		public bool IsMasterEnabled {
 			get;
 			set;

@@ -95,13 +95,13 @@ namespace SaveData
 			set;
 		}
 
-		[ProtoMember(11)]
+		[ProtoMember(11, IsRequired = true)]
 		public float MusicVolume {
 			get;
 			set;
 		}
 
-		[ProtoMember(12)]
+		[ProtoMember(12, IsRequired = true)]
 		public float SoundVolume {
 			get;
 			set;
@@ -160,7 +160,7 @@ namespace SaveData
 			set;
 		}
 
-		[ProtoMember(21)]	// Current Boot, set to false after boot ends. True on first Boot, only valid during boot, not game play
+		[ProtoMember(21, IsRequired = true)]	// Current Boot, set to false after boot ends. True on first Boot, only valid during boot, not game play
 		public bool FirstBoot
 		{
 			get;
@@ -188,14 +188,14 @@ namespace SaveData
 			set;
 		}
 
-		[ProtoMember(25)]
+		[ProtoMember(25, IsRequired = true)]
 		public bool ShowHotkeys
 		{
 			get;
 			set;
 		}
 
-		[ProtoMember(26)]
+		[ProtoMember(26, IsRequired = true)]
 		public float ToolTipDelay
 		{
 			get;

@@ -34,7 +34,7 @@ namespace SaveData
 			get;set;
 		}
 
-		[ProtoMember(5)]
+		[ProtoMember(5, IsRequired = true)]
 		public bool OptOut
 		{
 			get;set;
