@@ -9,7 +9,7 @@ namespace SaveData
 	{		
 		public General ()
 		{
-			SaveGameNames=new System.Collections.Generic.Dictionary<int,string>();
+			SaveGameNames=new Dictionary<int,string>();
 			AllTimeCompletedQuests = new List<string>();
 			MagazineContentUnlocked = new List<string>();
 			ActiveDailyChallenges = new List<DailyChallenge>();
@@ -42,7 +42,7 @@ namespace SaveData
 		}
 		
 		[ProtoMember(2)]
-		public System.Collections.Generic.Dictionary<int,string> SaveGameNames {
+		public Dictionary<int,string> SaveGameNames {
 			get;
 			set;
 		}
